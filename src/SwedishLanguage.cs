@@ -1,0 +1,278 @@
+using System;
+using System.Collections.Generic;
+
+namespace FreeCodeSigner
+{
+    /// <summary>
+    /// Supplies the Swedish interface and report text for the signing tool.
+    /// </summary>
+    internal static class SwedishLanguage
+    {
+        /// <summary>
+        /// Culture-style identifier for the pack; it must stay unique among the available language
+        /// packs so that selecting a language finds this one.
+        /// </summary>
+        public const string Code = "sv-SE";
+        /// <summary>
+        /// Shown in the language selector in its own language, so it is not translated.
+        /// </summary>
+        public const string DisplayName = "Svenska";
+
+        /// <summary>
+        /// Builds a new pack and a new override dictionary on every call; nothing is cached, so
+        /// repeated calls return separate instances.
+        /// </summary>
+        public static LanguagePack Create()
+        {
+            // Keys are compared with OrdinalIgnoreCase, so a key that differs only in letter case
+            // from one already listed refers to the same entry. Because the initializer uses the
+            // indexer rather than Add, such a repeat does not throw; the later value silently
+            // replaces the earlier one. Placeholders such as {0} to {5} must stay in the same
+            // number and order as in the English text, because callers pass a fixed set of
+            // arguments. For example, "ReportSummary" takes six values: files, OK, already signed,
+            // errors, duration and report path. Dropping a placeholder only hides a value, but
+            // adding one the caller does not supply makes string formatting fail at run time. Line
+            // breaks are written as "\r\n" to match the Windows line endings used in message boxes
+            // and report text. Leading "●" markers and the "▼"/"▲" arrows belong to the text
+            // itself, so status labels and the toggle button keep them in every language.
+            var overrides = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+            {
+["AppSubtitle"] = "ROOT-mapp → alla undermappar → batchsignering → verifiering → rapport",
+["Language"] = "Språk:",
+["RootFolder"] = "ROOT-mapp:",
+["Browse"] = "Välj ...",
+["Scan"] = "Skanna",
+["Certificate"] = "Certifikat:",
+["Refresh"] = "Uppdatera",
+["AutoFind"] = "Automatiskt",
+["Extensions"] = "Filändelser:",
+["RootRecursive"] = "ROOT + alla undermappar",
+["Cancel"] = "AVBRYT",
+["Reports"] = "Rapporter",
+["FilesCount"] = "Filer: {0}",
+["FilesTotal"] = "Filer: {0}   |   Totalt: {1}",
+["GridFile"] = "Fil",
+["GridPath"] = "Relativ sökväg",
+["GridSize"] = "Storlek",
+["GridStatus"] = "Status",
+["CliOutput"] = "Live CMD / CLI-utdata",
+["Ready"] = "Klar.",
+["SecurityNote"] = "PIN-koden eller lösenordet för den privata nyckeln sparas aldrig. Den privata nyckeln stannar hos vald leverantör eller säkerhetsenhet.",
+["ValidUntil"] = "giltigt till",
+["SelectRoot"] = "Välj först en giltig ROOT-mapp.",
+["SelectCertificate"] = "Välj ett certifikat för signering.",
+["ConfirmTitle"] = "Bekräfta signering",
+["Signing"] = "Signerar ...",
+["Verifying"] = "Verifierar signaturer ...",
+["CompletedStatus"] = "Klart. OK: {0}, fel: {1}",
+["ErrorTitle"] = "Fel",
+["LanguageChanged"] = "Gränssnittsspråk: {0}",
+["ReportTitle"] = "Rapport – Free Code Signer",
+["ReportSuccess"] = "Signeringen slutfördes ✓",
+["ReportErrors"] = "Signeringen slutfördes med fel",
+["ReportSummary"] = "Filer: {0}   |   OK: {1}   |   Redan signerade: {2}   |   Fel: {3}   |   Varaktighet: {4}\r\nRapport: {5}",
+["OpenReportFolder"] = "Öppna rapportmapp",
+["OpenTxt"] = "Öppna TXT",
+["Close"] = "Stäng",
+["ReportHeader"] = "Free Code Signer – RAPPORT",
+["Started"] = "Start",
+["Finished"] = "Slut",
+["Duration"] = "Varaktighet",
+["CertificateLabel"] = "Certifikat",
+["CertExpires"] = "Certifikat giltigt till",
+["TotalFiles"] = "Totalt antal filer",
+["Verified"] = "OK / verifierade",
+["Errors"] = "Fel",
+["Cancelled"] = "Avbrutna",
+["Files"] = "FILER",
+["Error"] = "Fel",
+["StatePending"] = "Väntar",
+["StateSigning"] = "Signerar ...",
+["StateSigned"] = "Signerad",
+["StateVerified"] = "OK ✓",
+["StateSignFailed"] = "FEL – signering",
+["StateVerifyFailed"] = "FEL – verifiering",
+["StateCancelled"] = "Avbruten",
+["TimestampHint"] = "RFC3161-tidsstämpling gör att signaturen förblir giltig efter att certifikatet har gått ut.",
+["Version"] = "Version {0}",
+["SelectCertificatePrompt"] = "Välj certifikat ...",
+["MultipleCertificates"] = "● Välj ett certifikat",
+["TimestampServers"] = "Tidsstämpelserver:",
+["SignToolReady"] = "SignTool klart",
+["SignToolNotReady"] = "SignTool hittades inte. Installera Windows SDK eller välj det manuellt.",
+["AboutTitle"] = "Om",
+["CloseAbout"] = "Stäng",
+["About"] = "Om",
+["BasicSettings"] = "Grundinställningar",
+["AdvancedTitle"] = "Avancerade inställningar",
+["SignButton"] = "SIGNERA",
+["AdvancedSettingsShow"] = "Avancerade inställningar  ▼",
+["AdvancedSettingsHide"] = "Avancerade inställningar  ▲",
+["CertReady"] = "● Certifikat klart",
+["CertUnavailable"] = "● Certifikat inte tillgängligt",
+["SkipAlreadySigned"] = "Hoppa över filer som redan är giltigt signerade med det valda certifikatet",
+["SignatureCheck"] = "Kontrollerar befintliga digitala signaturer ...",
+["SignatureCheckDone"] = "Kontroll av befintliga signaturer slutförd.",
+["GridSignature"] = "Befintlig signatur",
+["SignatureUnsigned"] = "Osignerad",
+["SignatureCurrent"] = "Valt certifikat",
+["SignatureOther"] = "Annan signerare: {0}",
+["SignatureInvalid"] = "Ogiltig signatur",
+["SignatureUnknown"] = "Inte kontrollerad",
+["StateAlreadySigned"] = "Redan korrekt signerad",
+["SigningCandidates"] = "Att signera: {0}   |   Redan korrekta: {1}",
+["NothingToSign"] = "Alla filer är redan giltigt signerade med det valda certifikatet.",
+["ClearConsole"] = "Rensa",
+["CopyConsole"] = "Kopiera",
+["ConsoleCopied"] = "CLI-loggen kopierades till urklipp.",
+["LastResult"] = "Senaste resultat: {0}/{1} OK · {2} fel · {3}",
+["ReportAlreadySigned"] = "Redan korrekt signerad",
+["CertificateTooltip"] = "Subject: {0}\r\nIssuer: {1}\r\nThumbprint: {2}\r\nGiltigt till: {3}",
+["AboutByline"] = "© 2026 Example Software Ltd.",
+["FreeUse"] = "Gratis att använda och vidaredistribuera i original, oförändrad form.",
+["ProprietaryNotice"] = "Proprietär programvara. Källkoden distribueras inte offentligt.",
+["Provider"] = "Signeringsmetod:",
+["ProviderWindows"] = "Windows Certificate Store / SignTool",
+["ProviderAzure"] = "Azure Artifact Signing",
+["ProviderGoogle"] = "Google Cloud KMS",
+["ProviderJsign"] = "Jsign – andra leverantörer / HSM / KMS",
+["ProviderSettings"] = "Inställningar ...",
+["ProviderSettingsTitle"] = "Leverantörsinställningar – {0}",
+["ProviderReady"] = "● Leverantör klar",
+["ProviderNotReady"] = "● Inställningar ofullständiga",
+["ProviderConfigure"] = "Konfigurera signeringsleverantören.",
+["ProviderNotCloud"] = "Den valda metoden är inte en extern Jsign-leverantör.",
+["ProviderLog"] = "LEVERANTÖR: {0}",
+["SignerIdentity"] = "Signerare / nyckel: {0}",
+["SignerIdentityLabel"] = "Signerare / nyckel",
+["SigningProviderLabel"] = "Signeringsmetod",
+["SigningToolLabel"] = "Signeringsverktyg",
+["JavaPath"] = "Java (java.exe):",
+["JsignPath"] = "Jsign (jsign*.jar):",
+["JavaMissing"] = "Java är inte konfigurerat eller java.exe finns inte.",
+["JsignMissing"] = "Jsign är inte konfigurerat eller jsign*.jar finns inte.",
+["AzureSettingsIncomplete"] = "Fyll i Azure-endpoint, Code Signing Account och Certificate Profile.",
+["GoogleSettingsIncomplete"] = "Fyll i Google Key Ring, nyckelalias och certifikat-/kedjefil.",
+["JsignSettingsIncomplete"] = "Fyll i Jsign Store Type och nyckel-/certifikatalias.",
+["AzureEndpoint"] = "Azure-endpoint:",
+["AzureAccount"] = "Code Signing Account:",
+["AzureProfile"] = "Certificate Profile:",
+["GoogleKeyRing"] = "Google Key Ring:",
+["GoogleAlias"] = "Alias / CryptoKeyVersion:",
+["Authentication"] = "Autentisering:",
+["TokenEnvironmentVariable"] = "Miljövariabel för token:",
+["AuthAzureCli"] = "Azure CLI (az) – hämta tillfällig token",
+["AuthGcloudCli"] = "gcloud CLI – hämta tillfällig token",
+["AuthGoogleAdc"] = "gcloud Application Default Credentials",
+["AuthEnvironment"] = "Token från miljövariabel",
+["CertificateChain"] = "Certifikat / kedja:",
+["CertificateChainOptional"] = "Certifikat / kedja (valfritt):",
+["JsignStoreType"] = "Jsign Store Type:",
+["JsignKeyStore"] = "Keystore / endpoint:",
+["JsignAlias"] = "Nyckelalias:",
+["StorePassEnvironmentVariable"] = "Storepass-miljövariabel:",
+["KeyPassEnvironmentVariable"] = "Keypass-miljövariabel:",
+["ProviderSecurityNote"] = "Programmet lagrar inga hemligheter. Cloud-/HSM-autentisering använder en CLI eller namnet på en miljövariabel; token-/lösenordsvärden sparas inte i settings.json.",
+["Save"] = "Spara",
+["ToolNotFound"] = "Verktyget kunde inte hittas automatiskt.",
+["AzureCliTokenError"] = "Azure CLI är inte tillgängligt eller inte inloggat. Kör 'az login' eller använd autentisering via miljövariabel.",
+["GoogleCliTokenError"] = "gcloud CLI är inte tillgängligt eller inte inloggat. Logga in med gcloud eller använd autentisering via miljövariabel.",
+["FilePreset"] = "Filprofil:",
+["PresetStandard"] = "Standard (EXE, DLL, MSI, OCX)",
+["PresetWindowsExtended"] = "Utökad (leverantörsanpassad)",
+["PresetAllSupported"] = "Utökad + JAR",
+["PresetCustom"] = "Manuell / anpassad",
+["PresetApplied"] = "Tilläggsprofil tillämpad: {0}",
+["JarNeedsJava"] = "Installera ett JDK (java.exe, jarsigner.exe och keytool.exe) och konfigurera Java-sökvägen för att signera .jar-filer.",
+["JarAliasLookupFailed"] = "Läsning av Windows-MY med keytool misslyckades: {0}",
+["JarAliasNotFound"] = "Kunde inte fastställa jarsigner-aliaset för det valda Windows-certifikatet.",
+["JarSignerStartFailed"] = "jarsigner-processen kunde inte startas.",
+["JarSigning"] = "Signerar JAR: {0}",
+["JarVerifyFailed"] = "Verifiering av JAR-signaturen misslyckades.",
+["VerifyFailed"] = "Verifieringen gav ingen giltig signatur.",
+["CloudSigning"] = "Signerar med extern leverantör ...",
+["CloudSignFailed"] = "Jsign returnerade slutkod {0}.",
+["ProviderInvalid"] = "Leverantören är inte klar: {0}",
+["JsignProcessStartFailed"] = "Jsign-processen kunde inte startas.",
+["SkipAlreadySignedAny"] = "Hoppa över filer som redan har en giltig digital signatur",
+["NothingToSignAny"] = "Alla filer har redan en giltig digital signatur.",
+["ConfirmSigningProvider"] = "Signera {0} filer?\r\n\r\nMetod:\r\n{1}\r\n\r\nSignerare / nyckel:\r\n{2}\r\n\r\nFilerna signeras med SHA-256 och tidsstämpling.",
+["JsignLog"] = "JSIGN: {0}",
+["JavaLog"] = "JAVA: {0}",
+["JarSignerLog"] = "JARSIGNER: {0}",
+["VerificationToolMissing"] = "SignTool är inte tillgängligt för verifiering av Windows-/Authenticode-filer.",
+["CertificateNotUsed"] = "● Krävs inte",
+["CertificateNotUsedHint"] = "För vald cloud-/Jsign-metod anges signeringscertifikatet eller nyckeln i leverantörsinställningarna.",
+["ProcessStartFailed"] = "Kunde inte starta processen: {0}",
+["OpenFileLocation"] = "Öppna filplats",
+["ShowFileCertificate"] = "Visa certifikat",
+["ShowSelectedCertificateDetails"] = "Visa information om det valda certifikatet",
+["NoFileCertificate"] = "Filen innehåller inget certifikat som kan visas.",
+["CertificateDetailsTitle"] = "Certifikatinformation",
+["CertificateSubject"] = "Ämne / Subject:",
+["CertificateIssuer"] = "Utfärdare / Issuer:",
+["CertificateValidFrom"] = "Giltigt från:",
+["CertificateSerial"] = "Serienummer:",
+["CertificateSha256"] = "SHA-256-fingeravtryck:",
+["CertificatePublicKey"] = "Offentlig nyckel:",
+["CertificateSignatureAlgorithm"] = "Signaturalgoritm:",
+["CertificateHasPrivateKey"] = "Privat nyckel tillgänglig:",
+["CertificateEku"] = "Utökad nyckelanvändning (EKU):",
+["CertificateChainStatus"] = "Certifikatkedjans status:",
+["CertificateChainValid"] = "Certifikatkedjan är giltig.",
+["CertificateChainInvalid"] = "Certifikatkedjan kunde inte verifieras: {0}",
+["Yes"] = "Ja",
+["No"] = "Nej",
+["WindowsCertificateDetails"] = "Windows-information ...",
+["FileCertificateReadError"] = "Det gick inte att läsa certifikatet: {0}",
+["SignToolNonZeroRecheck"] = "SignTool returnerade kod {0}. De faktiska filsignaturerna kontrolleras innan batchen markeras som misslyckad.",
+["SignToolNonZeroRecovered"] = "SignTool returnerade kod {0}, men {1}/{2} filer är korrekt signerade med det valda certifikatet.",
+["CrashTitle"] = "Oväntat fel",
+["CrashMessage"] = "Ett oväntat fel inträffade. En crash log sparades i:\r\n{0}\r\n\r\nProgrammet försöker fortsätta.",
+["HelpCertificateToolsTitle"] = "Certifikat och filer",
+["HelpCertificateToolsBody"] = "Knappen bredvid det valda certifikatet öppnar certifikatinformation (Subject, Issuer, giltighet, serienummer, SHA-1/SHA-256, offentlig nyckel, EKU och kedjestatus).\r\n\r\nHögerklicka på en fil:\r\n• Öppna filplats – öppnar Windows Utforskaren och markerar filen.\r\n• Visa certifikat – öppnar signeringscertifikatet; alternativet är inaktiverat om inget certifikat finns.\r\n\r\nFör ett JAR-certifikat krävs JDK/keytool.\r\n\r\nVid ett oväntat fel sparas en diagnostisk crash log i %LOCALAPPDATA%\\FreeCodeSigner\\CrashLogs.",
+["Help"] = "Hjälp",
+["HelpTitle"] = "Hjälp – Free Code Signer",
+["HelpHint"] = "Välj ett ämne till vänster för instruktioner och förklaringar.",
+["HelpClose"] = "Stäng",
+["HelpQuickStartTitle"] = "Snabbstart",
+["HelpQuickStartBody"] = "1. Välj ROOT-mappen.\r\n2. Välj signeringsmetod.\r\n3. Välj filprofil: Standard, Utökad, Utökad + JAR eller Anpassad.\r\n4. För Windows välj certifikat; för Azure, Google eller Jsign öppna Inställningar.\r\n5. Kontrollera timestamp-servern, skanna och klicka SIGNERA.\r\n6. Programmet verifierar automatiskt signaturerna och skapar en rapport.",
+["HelpSigningTitle"] = "Signeringsmetoder",
+["HelpSigningBody"] = "Stöd finns för Windows Certificate Store / SignTool, Azure Artifact Signing, Google Cloud KMS och universell Jsign. Windows använder certifikat från Current User\\My. Cloud/Jsign använder Java + Jsign och den privata nyckeln stannar hos leverantören eller i HSM-enheten.",
+["HelpWindowsTitle"] = "Windows / SignTool",
+["HelpWindowsBody"] = "För lokala Code Signing-certifikat och hårdvarutoken i Windows Certificate Store. Kräver x64 signtool.exe från Windows SDK. Välj ett giltigt certifikat med åtkomlig privat nyckel. Token-PIN sparas inte.",
+["HelpAzureTitle"] = "Azure Artifact Signing",
+["HelpAzureBody"] = "Kräver Java, Jsign, Azure endpoint, Code Signing Account och Certificate Profile. Autentisering via Azure CLI eller namnet på en miljövariabel med access token. Kör az login först för CLI. Den privata nyckeln stannar i Azure.",
+["HelpGoogleTitle"] = "Google Cloud KMS",
+["HelpGoogleBody"] = "Kräver Java, Jsign, Google Cloud KMS Key Ring, alias/CryptoKeyVersion och en offentlig certifikat- eller kedjefil. Autentisering via gcloud-token, Application Default Credentials eller miljövariabel. Den privata nyckeln stannar i KMS.",
+["HelpJsignTitle"] = "Jsign / HSM / KMS",
+["HelpJsignBody"] = "Universell Jsign stöder fler leverantörer och enheter, t.ex. AWS, Azure Key Vault, DigiCert ONE, eSigner, GaraSign, Vault, Oracle Cloud, SignPath, SignServer, PKCS#11, YubiKey/PIV, eToken och Nitrokey. Använd helst miljövariabler för lösenord och token.",
+["HelpJarTitle"] = "JAR-filer",
+["HelpJarBody"] = ".jar är inte ett Windows Authenticode-format. Det signeras med jarsigner från ett JDK. Installera JDK och konfigurera java.exe; programmet hittar jarsigner.exe och keytool.exe i samma installation. Välj Utökad + JAR eller lägg till .jar manuellt.",
+["HelpFileTypesTitle"] = "Filtyper och profiler",
+["HelpFileTypesBody"] = "Standard: .exe, .dll, .msi, .ocx.\r\nUtökad: bredare leverantörsanpassad uppsättning.\r\nUtökad + JAR: lägger till .jar.\r\nAnpassad: skriv in filändelser manuellt, separerade med semikolon.",
+["HelpTimestampTitle"] = "Timestamp",
+["HelpTimestampBody"] = "Ett RFC3161 timestamp registrerar en betrodd signeringstid och kan hålla signaturen giltig efter att Code Signing-certifikatet har löpt ut. Använd en pålitlig timestamp-server.",
+["HelpVerificationTitle"] = "Verifiering av signatur",
+["HelpVerificationBody"] = "Efter signering verifierar programmet automatiskt resultatet. Windows/Authenticode kontrolleras med Windows-verktyg och JAR med jarsigner. Vid fel, kontrollera CLI-utdata och rapporten.",
+["HelpErrorsTitle"] = "Vanliga fel",
+["HelpErrorsBody"] = "• SignTool saknas: installera Windows SDK eller välj x64 signtool.exe.\r\n• Certifikat saknas: kontrollera Current User\\My och privat nyckel.\r\n• Java/Jsign saknas: ange rätt sökvägar.\r\n• Azure/gcloud: kontrollera CLI-inloggning eller miljövariabel.\r\n• JAR kräver JDK.\r\n• Vid timestamp-fel prova en annan server.",
+["HelpSecurityTitle"] = "Säkerhet",
+["HelpSecurityBody"] = "Free Code Signer sparar inte PIN-koder, lösenord till privata nycklar eller access tokens. settings.json innehåller endast icke-hemliga inställningar, sökvägar och namn på miljövariabler. Privata nycklar i HSM, YubiKey, Azure eller Google KMS stannar hos leverantören eller på enheten."
+            };
+
+            // Only the Swedish entries are listed here; LanguagePackFactory.Create combines them
+            // with EnglishLanguage.Strings so that any key absent from this dictionary falls back
+            // to English instead of showing nothing. Adding a key here with no English counterpart
+            // has no fallback of its own, so new keys belong in the English set first. Code and
+            // DisplayName are copied from the constants so the pack reports the same identity that
+            // is used to select it.
+            return new LanguagePack
+            {
+                Code = Code,
+                DisplayName = DisplayName,
+                Strings = LanguagePackFactory.Create(EnglishLanguage.Strings, overrides)
+            };
+        }
+    }
+}
