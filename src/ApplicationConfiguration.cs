@@ -7,6 +7,8 @@ internal static class ApplicationConfiguration
         Application.EnableVisualStyles();
         // Must run before any window is created, otherwise it throws.
         Application.SetCompatibleTextRenderingDefault(false);
+#if NET
         Application.SetHighDpiMode(HighDpiMode.SystemAware);
+#endif
     }
 }

@@ -10,6 +10,21 @@ internal enum SignatureKind
 }
 
 /// <summary>
+/// Where a file stands in a signing run; Pending until the run reaches it.
+/// </summary>
+internal enum SignFileState
+{
+    Pending,
+    AlreadySigned,
+    Signing,
+    Signed,
+    Verified,
+    SignFailed,
+    VerifyFailed,
+    Cancelled
+}
+
+/// <summary>
 /// One file found in the chosen folder; signature fields are filled by inspection, State by the
 /// signing run.
 /// </summary>
