@@ -429,11 +429,10 @@ partial class MainForm
         // 
         // lblSignToolStatus
         // 
-        lblSignToolStatus.Location = new Point(888, 26);
+        lblSignToolStatus.AutoSize = true;
+        lblSignToolStatus.Location = new Point(888, 30);
         lblSignToolStatus.Name = "lblSignToolStatus";
-        lblSignToolStatus.Size = new Size(200, 23);
         lblSignToolStatus.TabIndex = 4;
-        lblSignToolStatus.TextAlign = ContentAlignment.MiddleLeft;
         // 
         // lblTimestamp
         // 

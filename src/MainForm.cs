@@ -201,7 +201,12 @@ internal partial class MainForm : Form
     {
         if (InvokeRequired)
         {
-            BeginInvoke(new Action<string>(AppendLog), line);
+            // A killed process may still deliver lines after the window has closed.
+            if (!IsDisposed)
+            {
+                BeginInvoke(new Action<string>(AppendLog), line);
+            }
+
             return;
         }
 
@@ -607,6 +612,10 @@ internal partial class MainForm : Form
         if (files.Count == 0)
         {
             await ScanAsync(cancellationToken);
+            if (files.Count == 0)
+            {
+                return;
+            }
         }
 
         string storePass = string.Empty;
