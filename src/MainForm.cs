@@ -151,7 +151,7 @@ internal partial class MainForm : Form
         FillCertificateItems(cmbCertificate.Items.OfType<CertificateItem>().ToList(), SelectedThumbprint);
         loading = false;
 
-        btnAdvancedToggle.Text = Localization.T(grpAdvanced.Visible ? "AdvancedSettingsHide" : "AdvancedSettingsShow");
+        btnAdvancedToggle.Text = Localization.T(settings.AdvancedExpanded ? "AdvancedSettingsHide" : "AdvancedSettingsShow");
         UpdateProviderControls();
         UpdateSignToolStatus();
         FillGrid();
@@ -609,13 +609,10 @@ internal partial class MainForm : Form
             return;
         }
 
+        await ScanAsync(cancellationToken);
         if (files.Count == 0)
         {
-            await ScanAsync(cancellationToken);
-            if (files.Count == 0)
-            {
-                return;
-            }
+            return;
         }
 
         string storePass = string.Empty;
@@ -668,8 +665,8 @@ internal partial class MainForm : Form
             SigningProvider = providerName,
             SignerIdentity = signerIdentity,
             SigningToolPath = windows ? signTool : settings.JsignPath,
-            CertificateSubject = certificate?.Subject ?? string.Empty,
-            CertificateThumbprint = certificate?.Thumbprint ?? string.Empty,
+            CertificateSubject = windows ? certificate!.Subject : string.Empty,
+            CertificateThumbprint = windows ? certificate!.Thumbprint : string.Empty,
             CertificateNotAfter = windows ? certificate!.NotAfter : default,
             SignToolPath = signTool,
             TimestampUrl = timestamp,
@@ -875,9 +872,15 @@ internal partial class MainForm : Form
             SetStatus("CompletedStatus", report.SuccessCount, report.FailedCount);
         }
 
+        // A run cancelled by closing the window ends without a summary: its box would keep the program alive.
+        if (IsDisposed)
+        {
+            return;
+        }
+
         var failed = report.FailedCount > 0;
         ShowMessage(
-            Localization.T(failed ? "ReportErrors" : "ReportSuccess") + Environment.NewLine + Environment.NewLine +
+            Localization.T(cancelled ? "OperationCancelled" : failed ? "ReportErrors" : "ReportSuccess") + Environment.NewLine + Environment.NewLine +
             Localization.T("ReportSummary", report.Files.Count, report.VerifiedCount, report.AlreadySignedCount, report.FailedCount,
                 ReportWriter.FormatDuration(report.Duration), txtPath),
             Localization.T("ReportTitle"),

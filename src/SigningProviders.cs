@@ -129,7 +129,9 @@ internal static class SigningProviders
     {
         try
         {
-            var result = await ProcessRunner.RunAsync(tool, arguments, null, cancellationToken);
+            // On Windows the CLIs are batch files, which a process started without the shell finds only by their full name.
+            var fileName = Environment.OSVersion.Platform == PlatformID.Win32NT ? tool + ".cmd" : tool;
+            var result = await ProcessRunner.RunAsync(fileName, arguments, null, cancellationToken);
             // The token is the last line; anything the CLI warns about comes before it.
             var token = result.Output.Trim().Split('\n').Last().Trim();
             if (result.ExitCode == 0 && token.Length > 0)

@@ -36,7 +36,7 @@ internal static class PowerShell
     {
         if (!File.Exists(path))
         {
-            return string.Join("\t", path, "UnknownError", string.Empty, string.Empty, "Cannot find path '" + path + "' because it does not exist.");
+            return string.Join("\t", path, "UnknownError", string.Empty, string.Empty, "No such file.");
         }
 
         string output;
@@ -47,17 +47,17 @@ internal static class PowerShell
         if (signer == null)
         {
             status = "NotSigned";
-            message = "The file is not digitally signed.";
+            message = "No signature.";
         }
         else if (code == 0)
         {
             status = "Valid";
-            message = "Signature verified.";
+            message = "Valid signature, trusted chain.";
         }
         else if (output.Contains("MISMATCH"))
         {
             status = "HashMismatch";
-            message = "The contents of file " + path + " might have been changed by an unauthorized user or process.";
+            message = "The file was changed after it was signed.";
         }
         else
         {

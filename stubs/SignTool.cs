@@ -3,8 +3,9 @@
 //   signtool verify /pa <files>
 // sign finds the certificate and its private key by /sha1 in Mono's CurrentUser\My store and
 // signs each file in place with osslsigncode, timestamped (RFC 3161) at /tr; verify /pa checks
-// each file with osslsigncode against the trusted root certificates. One line a file; the exit
-// code is 0 only when every file succeeded.
+// each file with osslsigncode against the trusted root certificates. Only those options are
+// options; every other argument is a file. One line a file; the exit code is 0 only when every
+// file succeeded.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,10 +17,11 @@ internal static class SignTool
     {
         if (args.Length == 0 || (args[0] != "sign" && args[0] != "verify"))
         {
-            Console.Error.WriteLine("SignTool Error: A required parameter is missing. Usage: signtool <sign|verify> [options] <files>");
+            Console.Error.WriteLine("signtool stand-in: usage: signtool sign|verify [options] <files>");
             return 1;
         }
 
+        var valueOptions = new[] { "/fd", "/tr", "/td", "/sha1" };
         var options = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         var files = new List<string>();
         for (int i = 1; i < args.Length; i++)
@@ -28,7 +30,7 @@ internal static class SignTool
             {
                 options["/pa"] = string.Empty;
             }
-            else if (args[i].StartsWith("/") && !File.Exists(args[i]) && i + 1 < args.Length)
+            else if (Array.IndexOf(valueOptions, args[i].ToLowerInvariant()) >= 0 && i + 1 < args.Length)
             {
                 options[args[i]] = args[++i];
             }
@@ -40,7 +42,7 @@ internal static class SignTool
 
         if (files.Count == 0)
         {
-            Console.Error.WriteLine("SignTool Error: No files were specified.");
+            Console.Error.WriteLine("signtool stand-in: no files given");
             return 1;
         }
 
@@ -52,7 +54,7 @@ internal static class SignTool
         string thumbprint;
         if (!options.TryGetValue("/sha1", out thumbprint))
         {
-            Console.Error.WriteLine("SignTool Error: No certificates were found that met all the given criteria.");
+            Console.Error.WriteLine("signtool stand-in: sign needs /sha1 <thumbprint>");
             return 1;
         }
 
@@ -62,16 +64,14 @@ internal static class SignTool
         store.Close();
         if (found.Count == 0 || !found[0].HasPrivateKey)
         {
-            Console.Error.WriteLine("SignTool Error: No certificates were found that met all the given criteria.");
+            Console.Error.WriteLine("signtool stand-in: no certificate with a private key for " + thumbprint + " in CurrentUser\\My");
             return 1;
         }
 
         var password = Guid.NewGuid().ToString("N");
         var pfx = Path.GetTempFileName();
         File.WriteAllBytes(pfx, found[0].Export(X509ContentType.Pkcs12, password));
-        Console.WriteLine("The following certificate was selected:");
-        Console.WriteLine("    Issued to: " + found[0].GetNameInfo(X509NameType.SimpleName, false));
-        Console.WriteLine("    SHA1 hash: " + found[0].Thumbprint);
+        Console.WriteLine("Signing with " + found[0].GetNameInfo(X509NameType.SimpleName, false) + " (" + found[0].Thumbprint + ")");
         int failed = 0;
         try
         {
@@ -80,6 +80,13 @@ internal static class SignTool
             var tsa = options.TryGetValue("/tr", out timestamp) ? " -ts " + Authenticode.Quote(timestamp) : string.Empty;
             foreach (var file in files)
             {
+                if (!File.Exists(file))
+                {
+                    failed++;
+                    Console.Error.WriteLine("Not signed, no such file: " + file);
+                    continue;
+                }
+
                 var signed = file + ".signing";
                 File.Delete(signed);
                 string output;
@@ -88,14 +95,12 @@ internal static class SignTool
                 if (code == 0)
                 {
                     File.Copy(signed, file, true);
-                    Console.WriteLine("Done Adding Additional Store");
-                    Console.WriteLine("Successfully signed: " + file);
+                    Console.WriteLine("Signed: " + file);
                 }
                 else
                 {
                     failed++;
-                    Console.Error.WriteLine("SignTool Error: An error occurred while attempting to sign: " + file);
-                    Console.Error.WriteLine(output.Trim());
+                    Console.Error.WriteLine("Not signed: " + file + ": " + Authenticode.LastLine(output));
                 }
 
                 File.Delete(signed);
@@ -106,9 +111,7 @@ internal static class SignTool
             File.Delete(pfx);
         }
 
-        Console.WriteLine();
-        Console.WriteLine("Number of files successfully Signed: " + (files.Count - failed));
-        Console.WriteLine("Number of errors: " + failed);
+        Console.WriteLine("Signed " + (files.Count - failed) + " of " + files.Count + " files.");
         return failed == 0 ? 0 : 1;
     }
 
@@ -120,16 +123,20 @@ internal static class SignTool
         {
             foreach (var file in files)
             {
-                Console.WriteLine("Verifying: " + file);
                 string output;
-                if (Authenticode.Verify(file, bundle, out output) == 0)
+                if (!File.Exists(file))
                 {
-                    Console.WriteLine("Successfully verified: " + file);
+                    failed++;
+                    Console.Error.WriteLine("Not verified, no such file: " + file);
+                }
+                else if (Authenticode.Verify(file, bundle, out output) == 0)
+                {
+                    Console.WriteLine("Verified: " + file);
                 }
                 else
                 {
                     failed++;
-                    Console.Error.WriteLine("SignTool Error: " + Authenticode.LastLine(output) + ": " + file);
+                    Console.Error.WriteLine("Not verified: " + file + ": " + Authenticode.LastLine(output));
                 }
             }
         }
@@ -138,9 +145,7 @@ internal static class SignTool
             File.Delete(bundle);
         }
 
-        Console.WriteLine();
-        Console.WriteLine("Number of files successfully Verified: " + (files.Count - failed));
-        Console.WriteLine("Number of errors: " + failed);
+        Console.WriteLine("Verified " + (files.Count - failed) + " of " + files.Count + " files.");
         return failed == 0 ? 0 : 1;
     }
 }

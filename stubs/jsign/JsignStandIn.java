@@ -5,10 +5,12 @@
 // PKCS12 keystore file is opened with --storepass. Any cloud or device store type (AWS,
 // TRUSTEDSIGNING, GOOGLECLOUD, PKCS11, ...) signs with the stand-in key that stubs/setup.sh made in
 // ~/.fcs-stubs, and, like the real services, needs a non-empty --storepass (the access token or
-// PIN); its certificate chain is --certfile, or the stand-in key's own chain.
+// PIN); for TRUSTEDSIGNING and GOOGLECLOUD that token must be one the az or gcloud stand-in printed.
+// Its certificate chain is --certfile, or the stand-in key's own chain.
 import java.io.File;
 import java.nio.file.Files;
 import java.nio.file.StandardCopyOption;
+import java.nio.file.Path;
 import java.util.ArrayList;
 import java.util.HashMap;
 import java.util.List;
@@ -28,8 +30,8 @@ public class JsignStandIn {
 
         String storeType = options.getOrDefault("storetype", "").toUpperCase();
         String storePass = options.getOrDefault("storepass", "");
-        String home = System.getenv("HOME");
-        String state = (home != null ? home : System.getProperty("user.home")) + "/.fcs-stubs/";
+        String home = System.getenv("HOME") != null ? System.getenv("HOME") : System.getProperty("user.home");
+        String state = home + "/.fcs-stubs/";
         List<String> key = new ArrayList<>();
         if (storeType.equals("PKCS12")) {
             key.add("-pkcs12");
@@ -38,7 +40,13 @@ public class JsignStandIn {
             key.add(storePass);
         } else {
             if (storePass.isEmpty()) {
-                System.err.println("jsign: Error: the storepass parameter (token or password) must be set for the " + storeType + " storetype");
+                System.err.println("jsign stand-in: " + storeType + " needs --storepass (token or PIN)");
+                System.exit(1);
+            }
+            Path tokens = Path.of(home, storeType.equals("TRUSTEDSIGNING") ? ".azure" : ".config/gcloud", "stand-in-tokens");
+            if ((storeType.equals("TRUSTEDSIGNING") || storeType.equals("GOOGLECLOUD"))
+                    && !(Files.exists(tokens) && Files.readAllLines(tokens).contains(storePass))) {
+                System.err.println("jsign stand-in: " + storeType + " refused the access token: not one the sign-in CLI issued");
                 System.exit(1);
             }
             key.add("-certs");
@@ -48,7 +56,7 @@ public class JsignStandIn {
         }
 
         if (files.isEmpty()) {
-            System.err.println("jsign: Error: no file specified");
+            System.err.println("jsign stand-in: no files given");
             System.exit(1);
         }
 
@@ -67,11 +75,11 @@ public class JsignStandIn {
             String output = new String(process.getInputStream().readAllBytes());
             if (process.waitFor() == 0) {
                 Files.move(signed.toPath(), new File(file).toPath(), StandardCopyOption.REPLACE_EXISTING);
-                System.out.println("Adding Authenticode signature to " + file);
+                System.out.println("Signed: " + file);
             } else {
                 failed++;
                 signed.delete();
-                System.err.println("jsign: Couldn't sign " + file + ": " + output.trim());
+                System.err.println("jsign stand-in: not signed: " + file + ": " + output.trim());
             }
         }
 

@@ -71,7 +71,7 @@ public class ProviderTests
     [MemberData(nameof(Methods))]
     public void EachMethodSignsVerifiesAndReports(string provider, string signer, string certificate) => Ui.Run(async () =>
     {
-        Environment.SetEnvironmentVariable("FCS_TEST_TOKEN", "token-from-environment");
+        Environment.SetEnvironmentVariable("FCS_TEST_TOKEN", Ui.Exec(Path.Combine(Ui.StubsBin, "gcloud"), "auth print-access-token").Output.Trim());
         Environment.SetEnvironmentVariable("FCS_TEST_STOREPASS", "test");
         var root = Ui.NewFolder();
         var file = Ui.Pe(Path.Combine(root, "app.exe"));
@@ -108,6 +108,7 @@ public class ProviderTests
         Assert.Contains("Signing method: " + SigningProviders.DisplayName(provider), report);
         Assert.Contains("Signer / key: " + signer, report);
         Assert.Contains("Signing tool: " + Path.Combine(Ui.StubsBin, "jsign.jar"), report);
+        Assert.DoesNotContain(Ui.TestThumbprint, report);
     });
 
     [Fact]

@@ -54,6 +54,7 @@ public class SettingsPanelTests
         form = new MainForm();
         form.Show();
         Assert.True(Ui.Get<GroupBox>(form, "grpAdvanced").Visible);
+        Assert.Equal("Advanced settings  ▲", Ui.Get<Button>(form, "btnAdvancedToggle").Text);
     });
 
     [Fact]

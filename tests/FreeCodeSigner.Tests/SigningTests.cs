@@ -36,6 +36,9 @@ public class SigningTests
         Assert.Contains("[OK] " + Path.Combine("sub dir", "b.dll"), report);
         Assert.Equal(4, File.ReadAllLines(Path.ChangeExtension(txt, ".csv")).Length);
         Assert.StartsWith(Localization.T("ReportSuccess"), Ui.Messages.Last());
+
+        await Ui.Click(form, "btnSign");
+        Assert.Equal(Localization.T("NothingToSign"), Ui.Messages.Last());
     });
 
     [Fact]
@@ -62,6 +65,33 @@ public class SigningTests
         Assert.All(Ui.Rows(form), r => Assert.Equal("Cancelled", r[4]));
         Assert.Contains(Localization.T("OperationCancelled"), Ui.Log(form));
         Assert.Equal(Localization.T("CancelledStatus"), Ui.Status(form));
+        Assert.StartsWith(Localization.T("OperationCancelled"), Ui.Messages.Last());
+    });
+
+    [Fact]
+    public void ClosingTheWindowDuringARunCancelsItWithoutASummary() => Ui.Run(async () =>
+    {
+        var root = Ui.NewFolder();
+        for (int i = 0; i < 12; i++)
+        {
+            Ui.Pe(Path.Combine(root, $"f{i:00}.exe"));
+        }
+
+        var form = Ui.Open();
+        Ui.Get<TextBox>(form, "txtRoot").Text = root;
+        Ui.Get<Button>(form, "btnSign").PerformClick();
+        var run = form.CurrentOperation;
+        while (!Ui.Rows(form).Any(r => r[4] == Localization.T("StateSigning")))
+        {
+            await Task.Delay(10);
+        }
+
+        form.Close();
+        await run;
+
+        Assert.True(form.IsDisposed);
+        Assert.Equal(Localization.T("SigningBusyClose"), Ui.Messages.Last());
+        Assert.Contains("Cancelled: 12", File.ReadAllText(Directory.GetFiles(ReportWriter.ReportsFolder, "*.txt").Max()!));
     });
 
     [Fact]
@@ -71,7 +101,8 @@ public class SigningTests
         Ui.Pe(Path.Combine(root, "good.exe"));
         File.WriteAllText(Path.Combine(root, "broken.exe"), "not a PE file");
         var form = Ui.Open();
-        await Ui.Scan(form, root);
+        await Ui.Scan(form, Path.GetDirectoryName(Ui.Pe(Path.Combine(Ui.NewFolder(), "elsewhere.exe")))!);
+        Ui.Get<TextBox>(form, "txtRoot").Text = root;
 
         await Ui.Click(form, "btnSign");
 
