@@ -898,7 +898,8 @@ internal partial class MainForm : Form
                 return;
             }
 
-            runCancellation.Cancel();
+            // The run may have ended while the question was open.
+            runCancellation?.Cancel();
         }
 
         SettingsService.Save(settings);

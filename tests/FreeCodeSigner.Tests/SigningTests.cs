@@ -95,6 +95,35 @@ public class SigningTests
     });
 
     [Fact]
+    public void ClosingStillWorksWhenTheRunEndsWhileTheQuestionIsOpen() => Ui.Run(async () =>
+    {
+        var root = Ui.NewFolder();
+        Ui.Pe(Path.Combine(root, "a.exe"));
+        var form = Ui.Open();
+        var answer = form.ShowMessage;
+        form.ShowMessage = (text, caption, buttons, icon) =>
+        {
+            while (text == Localization.T("SigningBusyClose") && !form.CurrentOperation.IsCompleted)
+            {
+                Application.DoEvents();
+            }
+
+            return answer(text, caption, buttons, icon);
+        };
+        Ui.Get<TextBox>(form, "txtRoot").Text = root;
+        Ui.Get<Button>(form, "btnSign").PerformClick();
+        Exception? error = null;
+        System.Threading.ThreadExceptionEventHandler onError = (_, e) => error = e.Exception;
+        Application.ThreadException += onError;
+
+        form.Close();
+
+        Application.ThreadException -= onError;
+        Assert.Null(error);
+        Assert.True(form.IsDisposed);
+    });
+
+    [Fact]
     public void ANonZeroSignToolExitIsRecheckedFileByFile() => Ui.Run(async () =>
     {
         var root = Ui.NewFolder();
