@@ -41,8 +41,10 @@ public class SigningTests
         Assert.Equal(Localization.T("NothingToSign"), Ui.Messages.Last());
     });
 
-    [Fact]
-    public void CancelLeavesTheFilesNotDoneCancelled() => Ui.Run(async () =>
+    /// <summary>
+    /// Opens the window on a ROOT of twelve unsigned files and presses SIGN; returns once they are signing.
+    /// </summary>
+    private static async Task<MainForm> StartSigningTwelveFiles()
     {
         var root = Ui.NewFolder();
         for (int i = 0; i < 12; i++)
@@ -51,13 +53,21 @@ public class SigningTests
         }
 
         var form = Ui.Open();
-        await Ui.Scan(form, root);
+        Ui.Get<TextBox>(form, "txtRoot").Text = root;
         Ui.Get<Button>(form, "btnSign").PerformClick();
-        var run = form.CurrentOperation;
         while (!Ui.Rows(form).Any(r => r[4] == Localization.T("StateSigning")))
         {
             await Task.Delay(10);
         }
+
+        return form;
+    }
+
+    [Fact]
+    public void CancelLeavesTheFilesNotDoneCancelled() => Ui.Run(async () =>
+    {
+        var form = await StartSigningTwelveFiles();
+        var run = form.CurrentOperation;
 
         Ui.Get<Button>(form, "btnCancel").PerformClick();
         await run;
@@ -71,20 +81,8 @@ public class SigningTests
     [Fact]
     public void ClosingTheWindowDuringARunCancelsItWithoutASummary() => Ui.Run(async () =>
     {
-        var root = Ui.NewFolder();
-        for (int i = 0; i < 12; i++)
-        {
-            Ui.Pe(Path.Combine(root, $"f{i:00}.exe"));
-        }
-
-        var form = Ui.Open();
-        Ui.Get<TextBox>(form, "txtRoot").Text = root;
-        Ui.Get<Button>(form, "btnSign").PerformClick();
+        var form = await StartSigningTwelveFiles();
         var run = form.CurrentOperation;
-        while (!Ui.Rows(form).Any(r => r[4] == Localization.T("StateSigning")))
-        {
-            await Task.Delay(10);
-        }
 
         form.Close();
         await run;
