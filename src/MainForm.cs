@@ -563,7 +563,7 @@ internal partial class MainForm : Form
         dgvFiles.Rows.Clear();
         foreach (var file in files)
         {
-            dgvFiles.Rows.Add(Path.GetFileName(file.FullPath), file.RelativePath, FileScanner.FormatSize(file.SizeBytes), file.SignatureText, file.StateText);
+            dgvFiles.Rows[dgvFiles.Rows.Add(Path.GetFileName(file.FullPath), file.RelativePath, FileScanner.FormatSize(file.SizeBytes), file.SignatureText, file.StateText)].Tag = file;
         }
 
         lblFiles.Text = files.Count == 0
@@ -575,8 +575,10 @@ internal partial class MainForm : Form
     {
         for (int i = 0; i < files.Count && i < dgvFiles.Rows.Count; i++)
         {
-            dgvFiles.Rows[i].Cells[colSignature.Index].Value = files[i].SignatureText;
-            dgvFiles.Rows[i].Cells[colStatus.Index].Value = files[i].StateText;
+            // A row holds its own file, since the user may have sorted the list.
+            var file = (SignFileItem)dgvFiles.Rows[i].Tag;
+            dgvFiles.Rows[i].Cells[colSignature.Index].Value = file.SignatureText;
+            dgvFiles.Rows[i].Cells[colStatus.Index].Value = file.StateText;
         }
     }
 
@@ -610,7 +612,7 @@ internal partial class MainForm : Form
         }
 
         await ScanAsync(cancellationToken);
-        if (files.Count == 0)
+        if (files.Count == 0 || cancellationToken.IsCancellationRequested)
         {
             return;
         }

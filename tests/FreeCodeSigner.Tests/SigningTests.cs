@@ -41,6 +41,27 @@ public class SigningTests
         Assert.Equal(Localization.T("NothingToSign"), Ui.Messages.Last());
     });
 
+    [Fact]
+    public void EachRowKeepsItsFilesStateWhenTheListIsSortedDuringARun() => Ui.Run(async () =>
+    {
+        var root = Ui.NewFolder();
+        Ui.SignWith(Ui.Pe(Path.Combine(root, "a.exe")), Path.Combine(Ui.Pki, "sign.pfx"));
+        Ui.Pe(Path.Combine(root, "b.exe"));
+        var form = Ui.Open();
+        var answer = form.ShowMessage;
+        form.ShowMessage = (text, caption, buttons, icon) =>
+        {
+            var grid = Ui.Get<DataGridView>(form, "dgvFiles");
+            grid.Sort(grid.Columns["colFile"], System.ComponentModel.ListSortDirection.Descending);
+            return answer(text, caption, buttons, icon);
+        };
+        Ui.Get<TextBox>(form, "txtRoot").Text = root;
+
+        await Ui.Click(form, "btnSign");
+
+        Assert.Equal(new[] { "b.exe: OK ✓", "a.exe: Already correctly signed" }, Ui.Rows(form).Select(r => r[0] + ": " + r[4]));
+    });
+
     /// <summary>
     /// Opens the window on a ROOT of twelve unsigned files and presses SIGN; returns once they are signing.
     /// </summary>
@@ -76,6 +97,27 @@ public class SigningTests
         Assert.Contains(Localization.T("OperationCancelled"), Ui.Log(form));
         Assert.Equal(Localization.T("CancelledStatus"), Ui.Status(form));
         Assert.StartsWith(Localization.T("OperationCancelled"), Ui.Messages.Last());
+    });
+
+    [Fact]
+    public void CancelDuringTheCheckBeforeSigningAsksNothing() => Ui.Run(async () =>
+    {
+        var root = Ui.NewFolder();
+        Ui.Pe(Path.Combine(root, "a.exe"));
+        var form = Ui.Open();
+        Ui.Get<TextBox>(form, "txtRoot").Text = root;
+        Ui.Get<Button>(form, "btnSign").PerformClick();
+        var run = form.CurrentOperation;
+        while (Ui.Status(form) != Localization.T("SignatureCheck") && !run.IsCompleted)
+        {
+            await Task.Delay(10);
+        }
+
+        Ui.Get<Button>(form, "btnCancel").PerformClick();
+        await run;
+
+        Assert.Empty(Ui.Messages);
+        Assert.DoesNotContain(Localization.T("SigningCandidates", 1, 0), Ui.Log(form));
     });
 
     [Fact]
