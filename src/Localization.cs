@@ -62,9 +62,9 @@ internal static class Localization
         string value;
         // The lookup order is the requested pack, then English, then the default. If no pack has
         // the key, the key itself is returned, so missing text is visible rather than throwing.
-        if (!pack.Strings.TryGetValue(key, out value!)
-            && !Packs[FallbackLanguage].Strings.TryGetValue(key, out value!)
-            && !Packs[DefaultLanguage].Strings.TryGetValue(key, out value!))
+        if (!pack.Strings.TryGetValue(key, out value)
+            && !Packs[FallbackLanguage].Strings.TryGetValue(key, out value)
+            && !Packs[DefaultLanguage].Strings.TryGetValue(key, out value))
             value = key;
         // Without arguments the text is returned unformatted, so a single brace in it is harmless
         // in that case only.
@@ -75,6 +75,6 @@ internal static class Localization
         try { culture = System.Globalization.CultureInfo.GetCultureInfo(languageCode); }
         catch (System.Globalization.CultureNotFoundException) { culture = CurrentCulture; }
 
-        return string.Format(culture, value!, args);
+        return string.Format(culture, value, args);
     }
 }

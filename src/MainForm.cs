@@ -528,7 +528,7 @@ internal partial class MainForm : Form
     }
 
     /// <summary>
-    /// Reads the existing signature of each file (J10) and shows it in the grid.
+    /// Reads the existing signature of each file and shows it in the grid.
     /// </summary>
     private async Task InspectSignaturesAsync(IReadOnlyList<SignFileItem> items, CancellationToken cancellationToken)
     {

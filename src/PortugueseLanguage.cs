@@ -1,9 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Security.Cryptography.X509Certificates;
-using System.Text.Json;
-using System.Windows.Forms;
 
 namespace FreeCodeSigner
 {
